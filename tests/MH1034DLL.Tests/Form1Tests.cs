@@ -9,8 +9,6 @@ namespace MH1034DLL.Tests
 {
     public class Form1Tests
     {
-        private const string sStampPattern = @"^\[\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}:\d{3}\] ";
-
         private static string[] LastLines(int iCount)
         {
             string[] asLines = File.ReadAllLines("MH1034DLL.log");
@@ -28,12 +26,8 @@ namespace MH1034DLL.Tests
                 Assert.Equal(300d, oParams.AcqCollection);
             }
             string[] asLines = LastLines(6);
-            Assert.Equal("Log File: MH1034DLL.log", asLines[1]);
-            Assert.Equal(new string('#', asLines[1].Length), asLines[0]);
-            Assert.StartsWith("Date: ", asLines[2]);
-            Assert.StartsWith("Time: ", asLines[3]);
-            Assert.Equal(asLines[0], asLines[4]);
-            Assert.Matches(sStampPattern + "Program started$", asLines[5]);
+            MH1034LogFileTests.AssertHeader(asLines, 0, "MH1034DLL.log");
+            Assert.Matches(MH1034LogFileTests.sStampPattern + "Program started$", asLines[5]);
         }
 
         [Fact]
@@ -54,8 +48,8 @@ namespace MH1034DLL.Tests
                 Assert.Equal(450f, ((ScanParams)oGrid.SelectedObject).WlBegin);
             }
             string[] asLines = LastLines(2);
-            Assert.Matches(sStampPattern + "WlBegin changed to 450$", asLines[0]);
-            Assert.Matches(sStampPattern + "Program closed$", asLines[1]);
+            Assert.Matches(MH1034LogFileTests.sStampPattern + "WlBegin changed to 450$", asLines[0]);
+            Assert.Matches(MH1034LogFileTests.sStampPattern + "Program closed$", asLines[1]);
         }
     }
 }

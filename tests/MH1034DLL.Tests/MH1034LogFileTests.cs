@@ -6,7 +6,7 @@ namespace MH1034DLL.Tests
 {
     public class MH1034LogFileTests : IDisposable
     {
-        private const string sStampPattern = @"^\[\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}:\d{3}\] ";
+        internal const string sStampPattern = @"^\[\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}:\d{3}\] ";
         private readonly string msFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
         private readonly string msLogFile;
 
@@ -21,9 +21,9 @@ namespace MH1034DLL.Tests
             Directory.Delete(msFolder, true);
         }
 
-        private void AssertHeader(string[] asLines, int iFirst)
+        internal static void AssertHeader(string[] asLines, int iFirst, string sLogFile)
         {
-            Assert.Equal("Log File: " + msLogFile, asLines[iFirst + 1]);
+            Assert.Equal("Log File: " + sLogFile, asLines[iFirst + 1]);
             Assert.Equal(new string('#', asLines[iFirst + 1].Length), asLines[iFirst]);
             Assert.StartsWith("Date: ", asLines[iFirst + 2]);
             Assert.StartsWith("Time: ", asLines[iFirst + 3]);
@@ -36,13 +36,13 @@ namespace MH1034DLL.Tests
             new MH1034LogFile().Initialize(msLogFile);
             string[] asLines = File.ReadAllLines(msLogFile);
             Assert.Equal(5, asLines.Length);
-            AssertHeader(asLines, 0);
+            AssertHeader(asLines, 0, msLogFile);
 
             File.WriteAllText(msLogFile, "earlier session" + Environment.NewLine);
             new MH1034LogFile().Initialize(msLogFile);
             asLines = File.ReadAllLines(msLogFile);
             Assert.Equal(new[] { "earlier session", "", "" }, new[] { asLines[0], asLines[1], asLines[2] });
-            AssertHeader(asLines, 3);
+            AssertHeader(asLines, 3, msLogFile);
         }
 
         [Fact]
