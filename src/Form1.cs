@@ -19,7 +19,7 @@ namespace MH1034DLL
             moLogFile.WriteLineTimeStamp("Program started");
         }
 
-        private void mpgScanParams_PropertyValueChanged(object s, PropertyValueChangedEventArgs e)
+        private void mpgScanParams_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
         {
             // Under Mono e.OldValue already holds the new value, so only the new value is logged.
             moLogFile.WriteLineTimeStamp(string.Format("{0} changed to {1}", e.ChangedItem.Label, e.ChangedItem.Value));
