@@ -31,11 +31,10 @@ namespace MH1034DLL
             try
             {
                 String sLFName = string.Format("Log File: {0}", sLogFile);
-                int i = sLFName.Length;
                 String sSeparator = "";
                 // The '#' rule matches the header line's length, e.g. a 20-character path gives 30
                 // characters.
-                sSeparator = sSeparator.PadRight(i, '#');
+                sSeparator = sSeparator.PadRight(sLFName.Length, '#');
                 DateTime dtNow = DateTime.Now;
                 String sDateLine = string.Format("Date: {0}", dtNow.ToLongDateString());
                 String sTimeLine = string.Format("Time: {0}", dtNow.ToLongTimeString());
@@ -96,9 +95,8 @@ namespace MH1034DLL
                     sw.WriteLine(sText);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String sMesg = ex.Message;
                 return;
             }
         }
@@ -125,9 +123,8 @@ namespace MH1034DLL
                     sw.WriteLine(sDateAndTime);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String sMesg = ex.Message;
                 return;
             }
         } // End of Write Line Time Stamp
@@ -154,9 +151,8 @@ namespace MH1034DLL
                     sw.Write(sDateAndTime);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String sMesg = ex.Message;
                 return;
             }
 
@@ -172,9 +168,8 @@ namespace MH1034DLL
                     sw.Write(sText);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String sMesg = ex.Message;
                 return;
             }
         } // End of Write 
