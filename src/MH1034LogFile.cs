@@ -1,8 +1,6 @@
 using System;
-using System.Linq;
 using System.Text;
 using System.IO;
-using System.Windows;
 using System.Windows.Forms;
 
 namespace MH1034DLL

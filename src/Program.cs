@@ -1,5 +1,4 @@
 using System;
-using System.Security.Permissions;
 using System.Windows.Forms;
 
 namespace MH1034DLL
